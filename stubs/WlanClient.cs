@@ -28,8 +28,9 @@ public class WlanClient
             {
                 foreach (var line in File.ReadAllLines(path))
                 {
-                    if (line.Trim().Length > 0 && !line.TrimStart().StartsWith("#"))
-                        interfaces.Add(new WlanInterface(line.Trim()));
+                    var text = line.Trim();
+                    if (text.Length > 0 && !text.StartsWith("#"))
+                        interfaces.Add(new WlanInterface(text));
                 }
             }
             return interfaces.ToArray();

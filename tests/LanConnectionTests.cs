@@ -126,22 +126,23 @@ public sealed class LanConnectionTests : IDisposable
     private object[] ClickAndCloseDialog(string child, Func<Form, object[]> inspect)
     {
         object[] seen = null;
+        var clicking = true;
         Action closeDialog = null;
         closeDialog = () =>
         {
             var dialog = Application.OpenForms.OfType<FrmInfo>().FirstOrDefault(f => f.Visible);
-            if (dialog == null)
+            if (dialog != null)
             {
-                form.BeginInvoke(closeDialog);
-                return;
+                seen = inspect(dialog);
+                Click(Find(dialog, "PictureBox_Quitter"));
             }
-            seen = inspect(dialog);
-            Click(Find(dialog, "PictureBox_Quitter"));
+            else if (clicking)
+                form.BeginInvoke(closeDialog);
         };
         form.BeginInvoke(closeDialog);
         Click(Find(lan, child));
-        if (seen == null)
-            PumpUntil(() => true);
+        clicking = false;
+        Application.DoEvents();
         return seen;
     }
 
