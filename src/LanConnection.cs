@@ -31,7 +31,14 @@ public partial class LanConnection : UserControl
         mLanAdaptater = "";
         mTypeConnection = "";
         mWifiLevel = 0;
-        client = new WlanClient();
+        try
+        {
+            client = new WlanClient();
+        }
+        catch (Exception ex)
+        {
+            mEnabled = false;
+        }
         EnableClickInfo = true;
         mStatut = "";
         ColorEnabled = Color.FromArgb(0, 192, 0);
@@ -93,6 +100,11 @@ public partial class LanConnection : UserControl
                 StatutChangedEvent?.Invoke(mStatut);
                 AdaptaterChangedEvent?.Invoke(mLanAdaptater);
                 WifiLevelChangedEvent?.Invoke(mWifiLevel);
+                // The values announced last are reset too, so a restart on the same network
+                // announces and draws it again.
+                mOld_Niveau = 0;
+                mOld_Statut = mStatut;
+                mOld_Adaptater = mLanAdaptater;
                 PictureBox_NotConnected.Visible = false;
                 client = null;
             }
@@ -109,7 +121,7 @@ public partial class LanConnection : UserControl
                 }
             }
 
-            Timer_Lan.Enabled = value;
+            Timer_Lan.Enabled = mEnabled;
             // Restarts the wired and disconnected sweep from the bottom bar.
             mPos_Ether = 0;
 
@@ -624,6 +636,9 @@ public partial class LanConnection : UserControl
     /// </summary>
     private void BackgroundWorker_Lan_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
     {
+        // A scan that ends after scanning stopped is dropped.
+        if (mEnabled == false)
+            return;
         // Each value is compared with the one last announced, so these events fire only on a
         // change.
         if ((mOld_Statut ?? "") != mStatut == true)

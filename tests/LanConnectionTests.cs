@@ -87,14 +87,23 @@ public sealed class LanConnectionTests : IDisposable
     }
 
     [Fact]
-    public void StopScanningResetsTheValuesAndClearsTheBars()
+    public void StopScanningResetsTheValuesAndClearsTheBarsUntilScanningStartsAgain()
     {
+        File.WriteAllText(radioFile, "Connected|Test Wi-Fi Adapter|HomeNet|HomeNet=55\n");
+        Environment.SetEnvironmentVariable("WLANCHECK_RADIO", radioFile);
         lan.Scan = true;
-        PumpUntil(() => events.Contains("StatutChanged Connected"));
+        PumpUntil(() => events.Contains("WifiLevelChanged 55"));
         events.Clear();
         lan.Scan = false;
         Assert.Equal(new[] { "LANChanged --", "StatutChanged --", "AdaptaterChanged --", "WifiLevelChanged 0" }, events);
         Assert.All(Bars(), color => Assert.Equal(lan.BackColor, color));
+
+        // The same network after a restart is announced and drawn again.
+        events.Clear();
+        lan.Scan = true;
+        PumpUntil(() => events.Contains("WifiLevelChanged 55"));
+        Assert.Equal(new[] { "StatutChanged Connected", "AdaptaterChanged Test Wi-Fi Adapter", "LANChanged HomeNet", "WifiLevelChanged 55" }, events);
+        Assert.Equal(new[] { lan.ColorEnabled, lan.ColorEnabled, lan.ColorEnabled, lan.ColorDisabled, lan.ColorDisabled }, Bars());
     }
 
     [Fact]
