@@ -1,25 +1,3 @@
-#pragma warning disable CS0109
-#pragma warning disable BC42016
-#pragma warning disable BC42025
-#pragma warning disable BC42029
-#pragma warning disable CA1050
-#pragma warning disable CA2000
-#pragma warning disable CA2002
-#pragma warning disable CA2213
-#pragma warning disable CA2214
-#pragma warning disable CA2216
-#pragma warning disable CA2237
-#pragma warning disable CA1051
-#pragma warning disable CA2201
-#pragma warning disable CA2232
-#pragma warning disable CA2235
-#pragma warning disable CA5350
-#pragma warning disable CA5351
-#pragma warning disable CA5372
-#pragma warning disable CS0659
-#pragma warning disable CA2231
-#pragma warning disable CA2233
-#pragma warning disable CA2236
 using System;
 using System.Runtime.CompilerServices;
 using System.Diagnostics;
@@ -27,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using System.ComponentModel;
-using System.Management.Instrumentation;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 
@@ -182,7 +159,7 @@ public partial class LanConnection : System.Windows.Forms.UserControl
         ImageList_Statut.TransparentColor = Color.Transparent;
         ImageList_Statut.Images.SetKeyName(0, "icons8-logo-wi-fi-filled-50.png");
         ImageList_Statut.Images.SetKeyName(1, "icons8-réseau-câblé-filled-50.png");
-        ImageList_Statut.Images.SetKeyName(2, "hxivhelwqrwixisexyny.png");
+        ImageList_Statut.Images.SetKeyName(2, "not-connected.png");
         //
         // LanConnection
         //
