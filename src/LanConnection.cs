@@ -17,7 +17,7 @@ public partial class LanConnection : UserControl
     /// The fields are set directly rather than through Scan, because the Scan setter uses controls
     /// that exist only after InitializeComponent.
     /// </summary>
-    public LanConnection() : base()
+    public LanConnection()
     {
         mEnabled = false;
         mOld_Niveau = 0;
@@ -35,7 +35,7 @@ public partial class LanConnection : UserControl
         {
             client = new WlanClient();
         }
-        catch (Exception ex)
+        catch (Exception)
         {
             mEnabled = false;
         }
@@ -115,7 +115,7 @@ public partial class LanConnection : UserControl
                 {
                     client = new WlanClient();
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
                     mEnabled = false;
                 }
@@ -428,7 +428,7 @@ public partial class LanConnection : UserControl
                     // no entry matches, niveau and mWifiLevel keep the values of the previous
                     // scan.
                     var bssEntries = I.GetNetworkBssList();
-                    for (int i = 0, loopTo = bssEntries.Length - 1; i <= loopTo; i++)
+                    for (int i = 0; i < bssEntries.Length; i++)
                     {
                         var bssEntry = bssEntries[i];
                         if (mLanName == GetStringForSSID(bssEntry.dot11Ssid))
@@ -501,7 +501,7 @@ public partial class LanConnection : UserControl
             // non-Wi-Fi path below.
             mInternet_Connection = CheckForInternetConnection();
         }
-        catch (Exception ex)
+        catch (Exception)
         {
             IsWLanConnected = false;
             mLanName = "--";
@@ -539,9 +539,9 @@ public partial class LanConnection : UserControl
 
     private bool CheckForInternetConnection()
     {
-        // The API writes its connection flags into Desc. Only the return value decides the result.
-        int Desc = InternetConnectionIsConfigured;
-        if ((InternetGetConnectedState(ref Desc, 0) == 1))
+        // The API writes its connection flags into Flags. Only the return value decides the result.
+        int Flags = InternetConnectionIsConfigured;
+        if (InternetGetConnectedState(ref Flags, 0) == 1)
         {
             return true;
         }
@@ -570,7 +570,6 @@ public partial class LanConnection : UserControl
             Panel2.BackColor = ColorDisabled;
             Panel3.BackColor = ColorDisabled;
             Panel4.BackColor = ColorDisabled;
-            Panel5.BackColor = ColorDisabled;
             Panel5.BackColor = ColorDisabled;
             PictureBox_NotConnected.Visible = false;
             mLanName = "--";
@@ -641,13 +640,13 @@ public partial class LanConnection : UserControl
             return;
         // Each value is compared with the one last announced, so these events fire only on a
         // change.
-        if ((mOld_Statut ?? "") != mStatut == true)
+        if ((mOld_Statut ?? "") != mStatut)
         {
             mOld_Statut = mStatut;
             StatutChangedEvent?.Invoke(mStatut);
         }
 
-        if ((mOld_Adaptater ?? "") != mLanAdaptater == true)
+        if ((mOld_Adaptater ?? "") != mLanAdaptater)
         {
             mOld_Adaptater = mLanAdaptater;
             AdaptaterChangedEvent?.Invoke(mLanAdaptater);
@@ -825,7 +824,7 @@ public partial class LanConnection : UserControl
 
                     // mPos_Ether cycles through 0 to 4 and lights one bar at a time. With the 1000
                     // ms timer a full sweep takes five seconds.
-                    mPos_Ether = (mPos_Ether + 1);
+                    mPos_Ether = mPos_Ether + 1;
                     if (mPos_Ether > 4)
                     {
                         mPos_Ether = 0;
@@ -890,7 +889,7 @@ public partial class LanConnection : UserControl
                             }
                     }
 
-                    mPos_Ether = (mPos_Ether + 1);
+                    mPos_Ether = mPos_Ether + 1;
                     if (mPos_Ether > 4)
                     {
                         mPos_Ether = 0;
@@ -954,7 +953,7 @@ public partial class LanConnection : UserControl
                             }
                     }
 
-                    mPos_Ether = (mPos_Ether + 1);
+                    mPos_Ether = mPos_Ether + 1;
                     if (mPos_Ether > 4)
                     {
                         mPos_Ether = 0;
