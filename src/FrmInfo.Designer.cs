@@ -614,7 +614,7 @@ namespace WlanCheck
 			this.Label_Adaptater.Text = this.MAdaptater;
 		}
 
-		private void FrmParametre_HandleCreated(object sender, EventArgs e)
+		private void FrmInfo_HandleCreated(object sender, EventArgs e)
 		{
 			this.Panel4.BackColor = this.MBackColorHeading;
 			this.Panel1.BackColor = this.MBackColorHeading;
@@ -630,7 +630,7 @@ namespace WlanCheck
 		public FrmInfo()
 		{
 			base.Load += new EventHandler(this.FrmInfo_Load);
-			base.HandleCreated += new EventHandler(this.FrmParametre_HandleCreated);
+			base.HandleCreated += new EventHandler(this.FrmInfo_HandleCreated);
 			this.MAdaptater = "";
 			this.MStatut = "";
 			this.MSSID = "";
